@@ -182,7 +182,7 @@ namespace ORD_SELVONIX
                         try
                         {
                             //{병원번호$접수일자$접수번호$병원검사코드$의뢰번호 $...}
-                            string wLOG = dt.Rows[i]["OCSCUCD"].ToString().Trim() + "$"
+                            wLog = dt.Rows[i]["OCSCUCD"].ToString().Trim() + "$"
                                         + dt.Rows[i]["OCSCHDT"].ToString().Trim() + "$"
                                         + dt.Rows[i]["OCSFIL1"].ToString().Trim() + "$"
                                         + dt.Rows[i]["OCSKSEQ"].ToString().Trim() + "$"
@@ -317,7 +317,7 @@ namespace ORD_SELVONIX
                             
                             wOCSERNM = "SELVONIX"; //닥터비트
 
-                            wRtn = CommonDA.clsDaOCS.fnInsertOCS01MP(wLOG,
+                            wRtn = CommonDA.clsDaOCS.fnInsertOCS01MP(wLog,
                                                                 wOCSCUCD, wOCSWDAT, wSERVICEID,
                                                                 wOCSHGCD, wOCSKSEQ, wOCSMGCD, wOCSPCCD, wOCSKCCD, wKCNAMP,
                                                                 wOCSPTNM, wOCSPTID, wOCSPTNO2, wOCSPTNO3,
