@@ -427,7 +427,8 @@ namespace ORD_SELVONIX
             }
             catch (Exception ex)
             {
-
+                // 오더 조회 실패나 빈 병원코드 : 그 병원은 건너뛰고 작업로그와 로그파일에 남긴다
+                Common.Fn.sbAddLog("[" + sHosCode + "] " + sHosName + " [ERR] :" + ex.Message, this.txtJobList, false, true);
             }
         }
 
@@ -527,7 +528,7 @@ namespace ORD_SELVONIX
             }
             catch(Exception ex)
             {
-
+                Common.Fn.sbAddLog("[ERR] :" + ex.Message, this.txtJobList, false, true);
             }
             
         }

@@ -118,6 +118,14 @@ namespace ORD_SELVONIX.Tests
 
             Assert.Equal(3, fnOrders().Length);
             Assert.Equal(3, Regex.Matches(fnField<TextBox>("txtJobList").Text, @"오더전송 실패\(이미있음\)").Count);
+
+            // 오더 원천 DB 에 연결할 수 없으면 병원마다 [ERR] 를 남긴다
+            clsSELVONIX.msCatalog = "ocsnone";
+            clsSELVONIX.Connection();
+            fnField<TextBox>("txtJobList").Clear();
+            sbClick("btnTimer");
+
+            Assert.Equal(3, Regex.Matches(fnField<TextBox>("txtJobList").Text, @"\[ERR\]").Count);
         }
 
         [Fact]
