@@ -32,7 +32,7 @@ namespace ORD_SELVONIX
         /// Milliseconds. This is both timer1.Interval and the basis for the "remaining time" shown
         /// by timer0_Tick.
         /// </summary>
-        int miTimerSecond = 300000;
+        int miTimerInterval = 300000;
         string msIP = "";
 
         public frmMain()
@@ -76,7 +76,7 @@ namespace ORD_SELVONIX
             this.statusTimerTime.Text = "타이머호출 시간 : " + sTimerCallTime;
             // The interval is in milliseconds, so 300000 / 1000 = 300 seconds gives a next run
             // five minutes from now.
-            mdtNextTime = DateTime.Now.AddSeconds(this.miTimerSecond / 1000);
+            mdtNextTime = DateTime.Now.AddSeconds(this.miTimerInterval / 1000);
 
             // The UI thread blocks on Join until every hospital is processed, so this handler
             // returns only after the whole run. The worker writes to the grids and text boxes
@@ -579,7 +579,7 @@ namespace ORD_SELVONIX
             //CheckForIllegalCrossThreadCalls
             Control.CheckForIllegalCrossThreadCalls = false;
 
-            mdtNextTime = DateTime.Now.AddSeconds(this.miTimerSecond / 1000);
+            mdtNextTime = DateTime.Now.AddSeconds(this.miTimerInterval / 1000);
             timer0.Enabled = true;
             // This call runs before init, so any grid it builds is cleared and rebuilt by init and
             // sbDisplayGrid below.
@@ -604,7 +604,7 @@ namespace ORD_SELVONIX
             dtpREDTS.Value = System.DateTime.Now;
 
 
-            timer1.Interval = this.miTimerSecond;
+            timer1.Interval = this.miTimerInterval;
             // The first automatic run comes one interval (five minutes) after load, not at
             // startup.
             timer1.Enabled = true;
@@ -727,7 +727,7 @@ namespace ORD_SELVONIX
             this.statusTimerTime.Text = "타이머호출 시간 : " + sTimerCallTime;
             // A manual full run also pushes back the displayed next-run time. timer1's own
             // schedule is not reset.
-            mdtNextTime = DateTime.Now.AddSeconds(this.miTimerSecond / 1000);
+            mdtNextTime = DateTime.Now.AddSeconds(this.miTimerInterval / 1000);
 
 
             // Unlike timer1_Tick, this does not move the picker to today. The window follows
