@@ -37,15 +37,13 @@ namespace ORD_SELVONIX
 
         public frmMain()
         {
-            string sResult = "";
-
             InitializeComponent();
 
             msIP = Fn.getIp();
 
             this.Text = this.Text + "닥터비트 오더가져오기(SELVONIX) [ ip address : " + this.msIP + "] - framework 4.7";
 
-            txtLog.Text = sResult;
+            txtLog.Text = "";
         }
 
         #region : 배치조회(특정배치 혹은 미전송분만 ex) 20160101 00:00~05 까지는 전송안해도 된다 )
@@ -92,8 +90,6 @@ namespace ORD_SELVONIX
         //오더데이타 생성
         private void sbCreateData_All()
         {
-            Guid g;
-
             string wServiceID;
             string wDAT;
 
@@ -101,22 +97,18 @@ namespace ORD_SELVONIX
             // written only when the loop over all hospitals finishes without throwing.
             try
             {
-                g = Guid.NewGuid();
-                wServiceID = g.ToString("B");
+                wServiceID = Guid.NewGuid().ToString("B");
                 wDAT = DateTime.Now.ToString("yyyyMMdd");
 
                 //LOG 처리
                 this.sbLogProgramTimerInfo(wDAT, wServiceID, "S");
 
-                int i;
-                for (i = 0; i < spdCucdList.winSpread_Sheet1.Rows.Count; i++)
+                for (int i = 0; i < spdCucdList.winSpread_Sheet1.Rows.Count; i++)
                 {
-                    int riRow = i;
-
                     // The window runs from three days before the picker date to the picker date,
                     // both as yyyyMMdd. Each hospital row is handled in turn.
                     this.sbstep2_createData(
-                        riRow,
+                        i,
                         (this.dtpREDTS.Value.AddDays(-3)).ToString("yyyyMMdd"),
                         this.dtpREDTS.Value.ToString("yyyyMMdd")
                     );
@@ -192,9 +184,6 @@ namespace ORD_SELVONIX
 
                             //오더서비스 호출
 
-                            Guid g;
-                            g = Guid.NewGuid();
-
                             string wOCSCUCD = "";
                             string wOCSWDAT = "";
                             string wSERVICEID = "";
@@ -242,7 +231,7 @@ namespace ORD_SELVONIX
 
                             wOCSWDAT = dt.Rows[i]["OCSWDAT"].ToString().Trim();
 
-                            wSERVICEID = g.ToString();
+                            wSERVICEID = Guid.NewGuid().ToString();
 
                             wOCSHGCD = dt.Rows[i]["OCSHGCD"].ToString().Trim();
 
@@ -359,7 +348,7 @@ namespace ORD_SELVONIX
                             {
                                 // Padding the test code to 20 characters keeps the status text
                                 // aligned in a column across log lines.
-                                Fn.sbAddLog("[" + wOCSCUCD + "] " + wOCSPTNM + " " + wOCSHGCD.PadRight(20, Convert.ToChar(" ")) + " " + wValue, txtJobList, false, false);
+                                Fn.sbAddLog("[" + wOCSCUCD + "] " + wOCSPTNM + " " + wOCSHGCD.PadRight(20, ' ') + " " + wValue, txtJobList, false, false);
                             }
                             if (this.chkView.Checked)
                             {
@@ -673,9 +662,7 @@ namespace ORD_SELVONIX
         {
             try
             {
-                string wSERVICEID;
-
-                wSERVICEID = "ORD_SELVONIX"; //닥터비트
+                string wSERVICEID = "ORD_SELVONIX"; //닥터비트
 
                 // rsGBN is "S" at the start of a run and "E" at the end. The GUID ties the pair
                 // together.
